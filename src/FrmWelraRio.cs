@@ -8,7 +8,6 @@ using AngleSharp.Dom;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
 using Sunny.UI;
-using Mapster;
 
 namespace Obsalin
 {
@@ -47,7 +46,7 @@ namespace Obsalin
         {
             if (!string.IsNullOrEmpty(Session.Config.FilterUrls))
             {
-                var filterUrls = Session.Config.FilterUrls.Split("\n", StringSplitOptions.None);
+                var filterUrls = Session.Config.FilterUrls.Split(new[] { "\n" }, StringSplitOptions.None);
                 Browser.InitFilterUrl(filterUrls, CoreWebView2WebResourceContext.All);
             }
         }

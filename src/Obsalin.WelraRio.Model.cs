@@ -1,8 +1,6 @@
-using SunnyUI;
 using System;
 using System.Collections.Generic;
 using Obsalin.Shared;
-using Serenity.Services;
 
 namespace Obsalin
 {
