@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+	public class FrmWithCallBack : Form
+	{
+	}
+}
