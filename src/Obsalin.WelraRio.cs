@@ -27,16 +27,8 @@ namespace Obsalin
 
 		private async void FrmWelraRio_Load(object sender, EventArgs e)
 		{
-			Waiting.Visible = true;
 			TimerWaiting.Start();
-			try
-			{
-				await Browser.EnsureCoreWebView2Async();
-			}
-			catch (Exception)
-			{
-				// CoreWebView2InitializationCompleted reports the failure.
-			}
+			await Browser.EnsureCoreWebView2Async();
 		}
 
 		private void Browser_CoreWebView2InitializationCompleted(object sender, CoreWebView2InitializationCompletedEventArgs e)
