@@ -84,7 +84,7 @@ namespace Obsalin
             this.BtnExportToExcel.Visible = Result.Datas.Count > 0;
             this.timerSaveSetting.Enabled = false;
             this.timerSaveToDb.Enabled = false;
-            Session.LastUpdate = DateTime.Now;
+            Session.LastUpdate = DateTime.UtcNow;
             SaveSession(false);
         }
     }

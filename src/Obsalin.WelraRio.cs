@@ -103,7 +103,7 @@ namespace Obsalin
 		{
 			Session.SetData(Result.Datas, Session.Logs);
 			if (updateTime)
-				Session.LastUpdate = DateTime.Now;
+				Session.LastUpdate = DateTime.UtcNow;
 			File.WriteAllText(Session.Code + ".json", JsonConvert.SerializeObject(Session, Formatting.Indented));
 		}
 	}

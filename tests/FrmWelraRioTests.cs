@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
@@ -106,7 +107,10 @@ public class FrmWelraRioTests
 		using (var form = Show(session))
 		{
 			Click(form, "BtnProses");
-			PumpUntil(() => session.ListIds.Count == 1);
+			var timerSaveSetting = (System.Windows.Forms.Timer)typeof(FrmWelraRio).GetField("timerSaveSetting", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			timerSaveSetting.Interval = 100;
+			PumpUntil(() => session.ListIds.Count == 1 && File.Exists(session.Code + ".json"));
+			Assert.Equal(DateTimeKind.Utc, Program.LoadSession(session.Code).LastUpdate.Kind);
 			Click(form, "BtnProses");
 			Assert.False(session.IsProcessing);
 			Assert.Equal("Start", Find(form, "BtnProses").Text);
